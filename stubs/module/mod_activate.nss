@@ -1,0 +1,5 @@
+// Tells the player what was used.
+void main()
+{
+    SendMessageToPC(GetItemActivator(), "Used " + GetName(GetItemActivated()));
+}

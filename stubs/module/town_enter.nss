@@ -1,0 +1,5 @@
+// Greets whoever enters the town.
+void main()
+{
+    SendMessageToPC(GetEnteringObject(), "Welcome to town.");
+}
