@@ -3,15 +3,12 @@ using System.Windows.Forms;
 using NWN2Toolset.NWN2.Data;
 using leg_common;
 using OEIShared.IO;
-using NWN2Toolset.NWN2.Data.Blueprints;
-using Legends_Master_Configurator;
 using System.Text.RegularExpressions;
 
 namespace Legends_Master_Configurator
 {
     public partial class Master_Configurator : Form
     {
-        private MasterConfig myMasterConfig = new MasterConfig();
         public Master_Configurator()
         {
             InitializeComponent();
@@ -49,10 +46,6 @@ namespace Legends_Master_Configurator
                 // "True" or "true", counts as inactive.
                 MasterConfig myConfig = new MasterConfig();
                 NWN2GameModule module = NWN2Toolset.NWN2ToolsetMainForm.App.Module;
-
-
-                OEIShared.Utils.OEIResRef oRef = new OEIShared.Utils.OEIResRef();
-                OEIShared.Utils.BWResourceTypes sRef = OEIShared.Utils.BWResourceTypes.GetResourceType("nss");
 
                 // OnActivateItem is shared by four plugins, so any one of their flags being on is
                 // enough to hook it.

@@ -8,12 +8,6 @@ namespace OEIShared.Utils
         public OEIResRef(string name) { this.name = name; }
         public override string ToString() { return name; }
     }
-
-    public class BWResourceTypes
-    {
-        public string Extension;
-        public static BWResourceTypes GetResourceType(string extension) { return new BWResourceTypes { Extension = extension }; }
-    }
 }
 
 namespace OEIShared.IO
