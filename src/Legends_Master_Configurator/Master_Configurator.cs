@@ -103,39 +103,39 @@ namespace Legends_Master_Configurator
                             module.ModuleInfo.OnClientEnter = newResourceEntry;
                         }
                     }
-                    string sScript = "";
+                    string sOnAcquireItemScript = "";
                     IResourceEntry scriptResourceOnAcquireItem = Scripts.GetScriptResource("leg_all_mastermod_itemacquired");//master onacquire item
                     newResourceEntry = null;
                     if (module.ModuleInfo.OnAcquireItem != null)
                     {
-                        sScript = module.ModuleInfo.OnAcquireItem.ToString();
+                        sOnAcquireItemScript = module.ModuleInfo.OnAcquireItem.ToString();
                     }
-                    if (sScript == "")//if it doesnt have a onacquireitem script, just insert the master script as the onacquireitem
+                    if (sOnAcquireItemScript == "")//if it doesnt have a onacquireitem script, just insert the master script as the onacquireitem
                     {
                         module.ModuleInfo.OnAcquireItem = scriptResourceOnAcquireItem;
                     }
                     else
                     {
-                        if (!(Regex.Match(sScript, "lg_mia").Success) && !(Regex.Match(sScript, "leg_all_mastermod_itemacquired").Success))//if it has a onacquireitem script then copy the script to a new script and insert at the top the code to launch this script, then inert the called script in place of the modules onacquireitem script
+                        if (!(Regex.Match(sOnAcquireItemScript, "lg_mia").Success) && !(Regex.Match(sOnAcquireItemScript, "leg_all_mastermod_itemacquired").Success))//if it has a onacquireitem script then copy the script to a new script and insert at the top the code to launch this script, then inert the called script in place of the modules onacquireitem script
                         {
                             newResourceEntry = Scripts.GetScriptResource(Scripts.CreateLegendsScript(module.ModuleInfo.OnAcquireItem, "leg_all_mastermod_itemacquired", "mia"));
                             module.ModuleInfo.OnAcquireItem = newResourceEntry;
                         }
                     }
-                    string sScript2 = "";
+                    string sOnUnacquireItemScript = "";
                     IResourceEntry scriptResourceOnUnAcquireItem = Scripts.GetScriptResource("leg_all_mastermod_itemunacquire");//master onunacquire item
                     newResourceEntry = null;
                     if (module.ModuleInfo.OnUnacquireItem != null)
                     {
-                        sScript2 = module.ModuleInfo.OnUnacquireItem.ToString();
+                        sOnUnacquireItemScript = module.ModuleInfo.OnUnacquireItem.ToString();
                     }
-                    if (sScript2 == "")//if it doesnt have a OnUnacquireItem script, just insert the master script as the OnUnacquireItem
+                    if (sOnUnacquireItemScript == "")//if it doesnt have a OnUnacquireItem script, just insert the master script as the OnUnacquireItem
                     {
                         module.ModuleInfo.OnUnacquireItem = scriptResourceOnUnAcquireItem;
                     }
                     else
                     {
-                        if (!Regex.Match(sScript2, "lg_miu").Success && !Regex.Match(sScript2, "leg_all_mastermod_itemunacquire").Success)//if it has a OnUnacquireItem script then copy the script to a new script and insert at the top the code to launch this script, then inert the called script in place of the modules OnUnacquireItem script
+                        if (!Regex.Match(sOnUnacquireItemScript, "lg_miu").Success && !Regex.Match(sOnUnacquireItemScript, "leg_all_mastermod_itemunacquire").Success)//if it has a OnUnacquireItem script then copy the script to a new script and insert at the top the code to launch this script, then inert the called script in place of the modules OnUnacquireItem script
                         {
                             newResourceEntry = Scripts.GetScriptResource(Scripts.CreateLegendsScript(module.ModuleInfo.OnUnacquireItem, "leg_all_mastermod_itemunacquire", "miu"));
                             module.ModuleInfo.OnUnacquireItem = newResourceEntry;
