@@ -27,8 +27,7 @@ namespace leg_common
         /// </summary>
         public static NWN2ItemBlueprint FindItemBlueprintByResRef(string sResRef, bool bGlobal = true, bool bModule = true, bool bCamp = true)
         {
-            OEIShared.Utils.OEIResRef oRef = new OEIResRef(sResRef);
-            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Item, oRef, bGlobal, bModule, bCamp);
+            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Item, new OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (bp != null)
                 return (NWN2ItemBlueprint)bp;
             else
@@ -36,8 +35,7 @@ namespace leg_common
         }
         public static NWN2PlaceableBlueprint FindPlaceableBlueprintByResRef(string sResRef, bool bGlobal = true, bool bModule = true, bool bCamp = true)
         {
-            OEIShared.Utils.OEIResRef oRef = new OEIResRef(sResRef);
-            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Placeable, oRef, bGlobal, bModule, bCamp);
+            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Placeable, new OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (bp != null)
                 return (NWN2PlaceableBlueprint)bp;
             else
@@ -45,8 +43,7 @@ namespace leg_common
         }
         public static NWN2TriggerBlueprint FindTriggerBlueprintByResRef(string sResRef, bool bGlobal = true, bool bModule = true, bool bCamp = true)
         {
-            OEIShared.Utils.OEIResRef oRef = new OEIResRef(sResRef);
-            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Trigger, oRef, bGlobal, bModule, bCamp);
+            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Trigger, new OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (bp != null)
                 return (NWN2TriggerBlueprint)bp;
             else
@@ -54,8 +51,7 @@ namespace leg_common
         }
         public static NWN2CreatureBlueprint FindCreatureBlueprintByResRef(string sResRef, bool bGlobal = true, bool bModule = true, bool bCamp = true)
         {
-            OEIShared.Utils.OEIResRef oRef = new OEIResRef(sResRef);
-            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Creature, oRef, bGlobal, bModule, bCamp);
+            INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Creature, new OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (bp != null)
                 return (NWN2CreatureBlueprint)bp;
             else
